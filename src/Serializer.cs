@@ -13,7 +13,7 @@ namespace LorriVex
 
             object savedObject = null;
 
-            using (var stream = new FileStream(path, FileMode.Open))
+            using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
                 savedObject = formatter.Deserialize(stream);
                 stream.Close();
@@ -33,7 +33,7 @@ namespace LorriVex
 
                 byte[] array = ms.ToArray();
 
-                FileStream ff = new FileStream(_FileName, FileMode.Create, FileAccess.Write);
+                using FileStream ff = new FileStream(_FileName, FileMode.Create, FileAccess.Write);
 
                 ff.Write(array.ToArray<byte>(), 0, array.Length);
 
