@@ -33,11 +33,11 @@ namespace LorriVex
 
                 byte[] array = ms.ToArray();
 
-                using FileStream ff = new FileStream(_FileName, FileMode.Create, FileAccess.Write);
+                using FileStream fileStream = new FileStream(_FileName, FileMode.Create, FileAccess.Write);
 
-                ff.Write(array.ToArray<byte>(), 0, array.Length);
+                fileStream.Write(array.ToArray<byte>(), 0, array.Length);
 
-                ff.Close();
+                fileStream.Close();
                 ms.Close();
                 ms.Dispose();
                 ms = null;
