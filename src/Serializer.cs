@@ -35,7 +35,7 @@ namespace LorriVex
 
                 using FileStream fileStream = new FileStream(_FileName, FileMode.Create, FileAccess.Write);
 
-                fileStream.Write(array.ToArray<byte>(), 0, array.Length);
+                fileStream.Write(array, 0, array.Length);
 
                 fileStream.Close();
                 ms.Close();
